@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace Assets.Code.Interfaces
+{
+    public interface IStateBase
+    {
+        void StateUpdate();
+        void ShowIt();
+    }
+}
