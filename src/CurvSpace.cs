@@ -116,18 +116,17 @@ public class CurvSpace : MonoBehaviour
                     reqdDist -= deltaDist;
                     dist1Pt = dist2Pt;
                     indFromFirst++;
-                    if (indFirst + indFromFirst > len)
+                    if (indFirst + indFromFirst >= len)
                     {
                         newPt = p[len - 1];
                     }
 
                     else
                     {
-                        dist2Pt = p[indFirst + indFromFirst - 1];
+                        dist2Pt = p[indFirst + indFromFirst];
                     }
                 }
 
-                i++;
             }
 
             q.Add(newPt);
