@@ -97,7 +97,7 @@ public class ControllerAKM : MonoBehaviour
 
 
             thetad = slope[indexmindistance + j];
-            bheta = Mathf.Atan((puntoTargetAssoluto[2] - centerofvehicle[2]) / (puntoTargetAssoluto[0] - centerofvehicle[0])) - thetam1;
+            bheta = Mathf.Atan2(puntoTargetAssoluto[2] - centerofvehicle[2], puntoTargetAssoluto[0] - centerofvehicle[0]) - thetam1;
 
             float psi = (thetad - thetam1) * kwm / time;
             Vector3 vettoreF = new Vector3(Mathf.Cos(bheta) * velocity, 0, Mathf.Sin(bheta) * velocity + Fm[0] * psi);

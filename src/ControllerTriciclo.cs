@@ -108,7 +108,7 @@ public class ControllerTriciclo : MonoBehaviour
 
             rearFixed = new Vector3(rearFixed.x + T.x * time, 0, rearFixed.z + T.z * time );
 
-            centerofvehicle = new Vector3(rearFixed.x + interasse * Mathf.Cos(thetaF) / 2, 0, rearFixed.z + interasse * Mathf.Sin(thetaF) / 2);
+            centerofvehicle = new Vector3(rearFixed.x + interasse * Mathf.Cos(thetam1) / 2, 0, rearFixed.z + interasse * Mathf.Sin(thetam1) / 2);
 
             rb.transform.position = centerofvehicle;
             rb.transform.rotation = Quaternion.Euler(0, (360 / (2 * Mathf.PI) * (-thetam1 + Mathf.PI / 2)), 0);
