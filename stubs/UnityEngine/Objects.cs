@@ -8,13 +8,11 @@ namespace UnityEngine
     public class Object
     {
         internal bool destroyed;
-        internal bool kept;
 
         public static void DontDestroyOnLoad(Object target)
         {
-            target.kept = true;
-            if (target is Component component)
-                component.gameObject.kept = true;
+            GameObject gameObject = target as GameObject ?? ((Component)target).gameObject;
+            gameObject.kept = true;
         }
 
         public static void DestroyImmediate(Object obj)
@@ -45,6 +43,7 @@ namespace UnityEngine
         public string tag = "Untagged";
         public bool activeSelf = true;
         public Transform transform;
+        internal bool kept;
         internal readonly List<Component> components = new List<Component>();
 
         public GameObject(string name)
@@ -115,8 +114,6 @@ namespace UnityEngine
         public void LookAt(Transform target)
         {
             Vector3 d = target.position - position;
-            if (d == new Vector3(0, 0, 0))
-                return;
             float horizontal = Mathf.Pow(d.x * d.x + d.z * d.z, 0.5f);
             rotation = Quaternion.Euler(Mathf.Atan2(-d.y, horizontal) * 180 / Mathf.PI, Mathf.Atan2(d.x, d.z) * 180 / Mathf.PI, 0);
         }
