@@ -15,8 +15,9 @@ public class ParameterTests
     {
         User.Go("click Inizia", "click APFCLVController", "click APFCLVParameters");
         Assert.Equal(new[] { -5, 5, 90, 0.05f, 5, 0.5f }, Stored());
-        User.Go("click Inizia", "click APFCLVController", "click APFCLVParameters", "slider \"X Axis Vehicle Slider\" 12", "slider \"Y Axis Vehicle Slider\" -3",
-            "slider \"Vehicle Rotation Slider\" 45", "slider \"Look Ahead Distance Slider\" 0.1", "slider \"Vehicle Velocity Slider\" 8", "slider \"Gain Slider\" 0.2");
+        foreach (string line in new[] { "slider \"X Axis Vehicle Slider\" 12", "slider \"Y Axis Vehicle Slider\" -3", "slider \"Vehicle Rotation Slider\" 45",
+            "slider \"Look Ahead Distance Slider\" 0.1", "slider \"Vehicle Velocity Slider\" 8", "slider \"Gain Slider\" 0.2" })
+            Program.Run(line);
         Assert.Equal(new[] { 12, -3, 45, 0.1f, 8, 0.2f }, Stored());
         Transform vehicle = GameObject.Find("vehicle").transform;
         Assert.True(vehicle.position == new Vector3(12, 0, -3));
