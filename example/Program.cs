@@ -40,9 +40,9 @@ public static class Program
         });
         foreach (string parameters in new[] { "APF_RLVParameterScene", "AKM_RLVParameterScene", "APF_3WVParameterScene" })
             Host.RegisterScene(parameters, ParameterScene);
-        Host.RegisterScene("APF_RLVAnimationScene", () => AnimationScene("Front", "Rear").AddComponent<Controller>().time = Time.deltaTime);
+        Host.RegisterScene("APF_RLVAnimationScene", () => AnimationScene("Front", "Rear").AddComponent<Controller>().time = Time.fixedDeltaTime);
         Host.RegisterScene("AKM_RLVAnimationScene", () => AnimationScene("Front", "Rear").AddComponent<ControllerAKM>().incrtime = 1);
-        Host.RegisterScene("APF_3WVAnimationScene", () => AnimationScene("w1", "w2", "w3").AddComponent<ControllerTriciclo>().time = Time.deltaTime);
+        Host.RegisterScene("APF_3WVAnimationScene", () => AnimationScene("w1", "w2", "w3").AddComponent<ControllerTriciclo>().time = Time.fixedDeltaTime);
         SceneManager.LoadScene("BeginScene");
         Host.Frame();
         Host.Frame();

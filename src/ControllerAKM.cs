@@ -60,7 +60,7 @@ public class ControllerAKM : MonoBehaviour
         distCFsquare = Mathf.Pow(centerofvehicle[0] - path.end[0], 2) + Mathf.Pow(centerofvehicle[2] - path.end[2], 2);          // Distance between the vehicle and the final point
         distCF = Mathf.Pow(distCFsquare, 0.5f);                                                                                     // Distance between the vehicle and the final point
 
-        time = Time.deltaTime * incrtime;
+        time = Time.fixedDeltaTime * incrtime;
         j = (int)(path.lr.positionCount * lookAheadDistance);
         kwm = 0.001f + gain * 0.099f;
 

@@ -102,15 +102,19 @@ public class CurvSpace : MonoBehaviour
             Vector3 dist2Pt = p[indFirst];
 
             float reqdDist = intV;
+            bool found = false;
 
-            while (newPt == new Vector3(0, 0, 0))
+            while (!found)
             {
 
                 float deltaDist = Distance(dist1Pt, dist2Pt);
                 distSum += deltaDist;
 
                 if (distSum >= intV)
+                {
                     newPt = InterpIntV(dist1Pt, dist2Pt, reqdDist);
+                    found = true;
+                }
                 else
                 {
                     reqdDist -= deltaDist;
@@ -119,6 +123,7 @@ public class CurvSpace : MonoBehaviour
                     if (indFirst + indFromFirst >= len)
                     {
                         newPt = p[len - 1];
+                        found = true;
                     }
 
                     else

@@ -72,7 +72,7 @@ public class AnimationTests
         Vector3 before = Body.position;
         Program.Run("slider \"Velocity Slider\" 10");
         Assert.Equal(10, GameObject.Find("GameManager").GetComponent<GameData>().vehicleVelocity);
-        Assert.Equal(10 * Time.deltaTime, Distance(before, Body.position), 3);
+        Assert.Equal(10 * Time.fixedDeltaTime, Distance(before, Body.position), 3);
     }
 
     [Fact]

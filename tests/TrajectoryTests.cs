@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
@@ -10,6 +11,16 @@ public class TrajectoryTests
         List<Vector3> polyline = new List<Vector3> { new Vector3(0, 0, 0), new Vector3(10, 0, 0), new Vector3(10, 0, 10) };
         List<Vector3> points = new GameObject("Curve").AddComponent<CurvSpace>().Calcola(polyline, 5);
         Assert.Equal(new[] { new Vector3(0, 0, 0), new Vector3(5, 0, 0), new Vector3(10, 0, 0), new Vector3(10, 0, 5), new Vector3(10, 0, 10) }, points);
+    }
+
+    [Fact]
+    public void CalcolaEndsWhenAPointFallsOnTheOrigin()
+    {
+        List<Vector3> polyline = new List<Vector3> { new Vector3(-10, 0, 0), new Vector3(10, 0, 0), new Vector3(0, 0, 0) };
+        CurvSpace curve = new GameObject("Curve").AddComponent<CurvSpace>();
+        Task<List<Vector3>> run = Task.Run(() => curve.Calcola(polyline, 4));
+        Assert.True(run.Wait(2000));
+        Assert.Equal(new[] { new Vector3(-10, 0, 0), new Vector3(0, 0, 0), new Vector3(10, 0, 0), new Vector3(0, 0, 0) }, run.Result);
     }
 
     [Fact]

@@ -72,6 +72,7 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get { return 0.02f; } }
+        public static float fixedDeltaTime { get { return 0.02f; } }
     }
 
     public static class Debug
