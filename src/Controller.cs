@@ -26,13 +26,13 @@ public class Controller : MonoBehaviour
     private int j;                                                                                      //Funzione che restituisce il valore del moltiplicatore * i punti
     private Vector3 puntoTargetAssoluto;                                                                     //punto target in global space
     private Vector3 targetmobile;                                                                            //punto target dove l'auto vuole andare in moving frame 
-    public float velocity;                                                                              //variabile di velocit√† che uso nelle formule
+    public float velocity;                                                                              //variabile di velocità che uso nelle formule
     public float time;                                                                                  //per passaggio al tempo
     private Vector3 T;                                                                                       //variabile verso il punto target dall'auto in moving frame
     private Vector3 ICR;                                                                                     //instantaneous center of rotation
     private Vector3 RdFm;                                                                                    //raggio corrente tra il ICR e il centro della ruota
     private Vector3 RdRm;
-    private float[] slope;                                                                              //vettore che conterr√† gli angoli formati da 2 punti successivi all'interno del path
+    private float[] slope;                                                                              //vettore che conterrà gli angoli formati da 2 punti successivi all'interno del path
     private Vector3 targetMobileNuovo;
     private Vector3 vettoreTabs;
     private Vector3 vettoreTmob;

@@ -24,12 +24,12 @@ public class ControllerAKM : MonoBehaviour
     private Vector3 puntoTargetAssoluto;                                                                                    //punto target in global space
     public float lookAheadDistance;                                                                            //Variabile che contiene la percentuale per il moltiplicatore
     public int j;                                                                                              //Funzione che restituisce il valore del moltiplicatore * i punti
-    public float velocity;                                                                                     //variabile di velocit√† che uso nelle formule
+    public float velocity;                                                                                     //variabile di velocità che uso nelle formule
     private float time;                                                                                         //per passaggio al tempo
     public int incrtime;                                                                                       //per passaggio al tempo
     public float gain;                                                                                         //il gain del filtro passa basso
     public float kwm;                                                                                          //variabile che calcolo usando gain
-    private float[] slope;                                                                                     //vettore che conterr√† gli angoli formati da 2 punti successivi all'interno del path
+    private float[] slope;                                                                                     //vettore che conterrà gli angoli formati da 2 punti successivi all'interno del path
     private Vector3 targetMobileNuovo;
     private Vector3 vettoreTabs;
     private Vector3 vettoreTmob;

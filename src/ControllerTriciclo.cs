@@ -10,7 +10,7 @@ public class ControllerTriciclo : MonoBehaviour
     private float thetam;                                                                                      //Variable used to save the rotation angle from the Custom class to this class
     private float thetam1;
     private float omegam;                                                                                      //Variable used to store the angular velocity
-    private float bheta;                                                                                       //Variabile che conterrÃ  il valore dell'angolo tra il vettore che collega il centro dell'auto al punto target e la direzione dell'auto
+    private float bheta;                                                                                       //Variabile che conterrà il valore dell'angolo tra il vettore che collega il centro dell'auto al punto target e la direzione dell'auto
     public static float thetaF;                                                                                     //Variabile dove salva il valore dell'angolo delle ruote che mando al controllo delle ruote (tengo come riferimento le ruote dell'anteriore)
     private Vector3 centerofvehicle;                                                                                         //Variabile che contiene la posizione attuale dell'auto
     private Vector3 centerRear;
@@ -24,14 +24,14 @@ public class ControllerTriciclo : MonoBehaviour
     public int j;                                                                                                //Funzione che restituisce il valore del moltiplicatore * i punti
     private Vector3 puntoTargetAssoluto;                                                                                     //punto target in global space
     private Vector3 targetmobile;                                                                                            //punto target dove l'auto vuole andare in moving frame 
-    public float velocity;                                                                                      //variabile di velocitÃ  che uso nelle formule
+    public float velocity;                                                                                      //variabile di velocità che uso nelle formule
     public float time;                                                                                          //per passaggio al tempo
     public int incrtime;                                                                                       //per passaggio al tempo
     private Vector3 T;                                                                                       //variabile verso il punto target dall'auto in moving frame
     private Vector3 ICR;                                                                                     //instantaneous center of rotation
     private Vector3 RdFm;                                                                                    //raggio corrente tra il ICR e il centro della ruota
     private Vector3 RdRm;
-    private float[] slope;                                                                              //vettore che conterrÃ  gli angoli formati da 2 punti successivi all'interno del path
+    private float[] slope;                                                                              //vettore che conterrà gli angoli formati da 2 punti successivi all'interno del path
     private Vector3 centermobile;
     private Vector3 target;
     private Vector3 rearMobile;
