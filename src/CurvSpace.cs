@@ -169,16 +169,14 @@ public class CurvSpace : MonoBehaviour
 
     public Vector3 InterpIntV(Vector3 pt1, Vector3 pt2, float intv)
     {
-        Vector3 vett;
-        vett = new Vector3();
-        vett = pt2 - pt1;
+        Vector3 vett = pt2 - pt1;
         vett = vett / (Mathf.Pow(Mathf.Pow(vett.x, 2) + Mathf.Pow(vett.y, 2) + Mathf.Pow(vett.z, 2), 0.5f));
 
         l = vett.x;
         m = vett.y;
         n = vett.z;
 
-        newPt = new Vector3((intv * l + (float)pt1.x), (intv * m + (float)pt1.y), (intv * n + (float)pt1.z));
+        newPt = new Vector3((intv * l + pt1.x), (intv * m + pt1.y), (intv * n + pt1.z));
 
         return newPt;
     }

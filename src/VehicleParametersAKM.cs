@@ -49,7 +49,7 @@ public class VehicleParametersAKM : MonoBehaviour
         }
         else
         {
-            vehicleRotation.value = Mathf.MoveTowards(0, (float)gameDataRef.vehicleRotation, 1000f);
+            vehicleRotation.value = Mathf.MoveTowards(0, gameDataRef.vehicleRotation, 1000f);
         }
         if (gameDataRef.lookAheadDistance == 0)
         {
