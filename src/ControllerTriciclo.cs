@@ -55,7 +55,7 @@ public class ControllerTriciclo : MonoBehaviour
         centerofvehicle = new Vector3(xAxisVehicle, 0f, zAxisVehicle);                                       //Setting the position of the vehicle
         thetam1 = (-thetam * 2 * Mathf.PI / 360) + Mathf.PI / 2;
 
-        rearMobile = new Vector3(-2.5f, 0, 0);
+        rearMobile = Rm;
         rearFixed = new Vector3(rearMobile.x * Mathf.Cos(thetam1) - rearMobile.z * Mathf.Sin(thetam1) + centerofvehicle.x, rearMobile.y, rearMobile.x * Mathf.Sin(thetam1) + rearMobile.z * Mathf.Cos(thetam1) + centerofvehicle.z);//posizione del punto posteriore del trattore
 
         Debug.Log("rear mobile è: " + rearMobile);
